@@ -3,7 +3,7 @@ using System.Configuration;
 namespace LessSharp
 {
 	/// <summary>
-	/// A configuration section whose properties are registered in the constructor and read through
+	/// A configuration section whose properties are registered by their attributes and read through
 	/// the base indexer.
 	/// </summary>
 	public sealed class LessSharpConfig : ConfigurationSection
@@ -34,13 +34,6 @@ namespace LessSharp
 			s_LeaSession = new ConfigurationProperty("LeaSession", typeof(string), "", ConfigurationPropertyOptions.None);
 			
 			properties = this.Properties;
-			properties.Add(b_stayOnTop);
-			properties.Add(b_disableTooltips);
-			properties.Add(b_leaOnlyStreamable);
-			properties.Add(b_picoIncludeStartDirectory);
-			properties.Add(s_BrowserPath);
-			properties.Add(s_BrowserParams);
-			properties.Add(s_LeaSession);
 		}
 
 		/// <summary>
@@ -82,7 +75,7 @@ namespace LessSharp
 			set { base[s_BrowserPath] = value; }
 		}
 
-		[ConfigurationProperty("BrowserParams")]
+		[ConfigurationProperty("BrowserParams", DefaultValue = "%url")]
 		public string BrowserParams
 		{
 			get { return (string)base[s_BrowserParams]; }
