@@ -1101,8 +1101,6 @@ namespace LessSharp.Forms
         	
 			LessSharpConfiguration.Save(ConfigurationSaveMode.Minimal, true);
 			SavePatterns();
-			
-        	Application.Exit();
         }
 
 		/// <summary>
