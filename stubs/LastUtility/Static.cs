@@ -13,10 +13,15 @@ namespace LastUtility.Static
 	/// </summary>
 	public static class ThreadSafe
 	{
+		/// <summary>
+		/// Asks the control's form whether to invoke: a control never shown yet has no handle,
+		/// and would otherwise get one on the calling thread.
+		/// </summary>
 		private static void Run(Control control, MethodInvoker action)
 		{
-			if (control.InvokeRequired)
-				control.Invoke(action);
+			Control owner = control.FindForm() ?? control;
+			if (owner.InvokeRequired)
+				owner.Invoke(action);
 			else
 				action();
 		}
