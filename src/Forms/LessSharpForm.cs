@@ -102,6 +102,12 @@ namespace LessSharp.Forms
             LastAPI.apiSecret = APISecret;
             PathToID3Processor.OnProgressChange += new PathToID3.PathToID3ProgressHandler(ShowPathToID3Progress);
 
+            // Mono ordnet versteckte Steuerelemente nicht an, wenn sich die Fenstergröße ändert; die anfangs versteckten folgen daher einem sichtbaren mit denselben Ankern.
+            FollowLayout(lvAlbumTracks, lvAlbums);
+            FollowLayout(btBack, btAdd);
+            FollowLayout(lblProgress, btAdd);
+            FollowLayout(btDeleteList, btCommitChanges);
+
             Configuration();
 		}
 		
@@ -1136,6 +1142,17 @@ namespace LessSharp.Forms
 				Width = 594;
 				Height = 415;
 			}
+		}
+		
+		/// <summary>
+		/// Lässt ein Steuerelement Lage und Größe eines anderen mit denselben Ankern im selben Abstand folgen.
+		/// </summary>
+		private void FollowLayout(Control follower, Control leader) {
+			Size offset = new Size(follower.Left - leader.Left, follower.Top - leader.Top);
+			Size grow = follower.Size - leader.Size;
+			EventHandler follow = delegate { follower.Bounds = new Rectangle(leader.Location + offset, leader.Size + grow); };
+			leader.LocationChanged += follow;
+			leader.SizeChanged += follow;
 		}
 		
 		/// <summary>
