@@ -135,7 +135,9 @@ namespace LessSharp.Forms
 						}
 					}
 					LSConfigSection.LeaSession = "";
-				} catch { }
+				} catch(Exception ex) {
+					MessageBox.Show("Ein Fehler ist beim Öffnen der Anmeldung aufgetreten: " + ex.Message, "Fehler beim Starten des Browsers", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				}
 			})).Start();
 		}
 		
@@ -772,8 +774,8 @@ namespace LessSharp.Forms
 				} else if(e.KeyCode == Keys.Down && index < PathToID3Processor.ptTokenizer.PatternCount - 1) {
 					tsiMovePatternDown_Click(sender, e);
 				}
+				e.SuppressKeyPress = true;
 			}
-			e.SuppressKeyPress = true;
 		}
 
         /// <summary>
@@ -781,7 +783,8 @@ namespace LessSharp.Forms
         /// </summary>
         /// <param name="f">Dateiname</param>
 		void AddLD3File(string f) {
-			if(!f.EndsWith(".mp3") && !f.EndsWith(".mp4") && !f.EndsWith("m4a") && !f.EndsWith("m4p"))
+			string lower = f.ToLower();
+			if(!lower.EndsWith(".mp3") && !lower.EndsWith(".mp4") && !lower.EndsWith("m4a") && !lower.EndsWith("m4p"))
 				return;
 			if(LD3Filenames.Contains(f))
 				return;
@@ -1078,6 +1081,7 @@ namespace LessSharp.Forms
 		/// Neue Datei wird per Drag & Drop in die LD3 Files hinzugefügt.
 		/// </summary>
 		void lvLD3Files_DragDrop(object sender, DragEventArgs e) {
+			if(LD3Running) return;
 			AddLD3Files((string[])e.Data.GetData(DataFormats.FileDrop));
 		}
 		

@@ -83,7 +83,9 @@ namespace LessSharp.Forms
 
 		private void SearchForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Closing only hides the form, so the instance kept in SearchForms stays usable.
+			// Closing by the user only hides the form, so the instance kept in SearchForms stays usable.
+			if (e.CloseReason != CloseReason.UserClosing)
+				return;
 			this.Hide();
 			e.Cancel = true;
 		}

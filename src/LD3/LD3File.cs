@@ -125,8 +125,8 @@ namespace LessSharp.LD3
 		{
 			switch (field)
 			{
-				case LD3Fields.Title:		return Title != InnerTrack.Title;
-				case LD3Fields.Artist:		return Artist != InnerTrack.Artist;
+				case LD3Fields.Title:		return Title != InnerTrack.Title.Trim();
+				case LD3Fields.Artist:		return Artist != InnerTrack.Artist.Trim();
 				case LD3Fields.Album:		return Album != InnerTrack.Album;
 				case LD3Fields.Genre:		return Genre != InnerTrack.Genre;
 				case LD3Fields.Year:		return Year != InnerTrack.Year;

@@ -1,5 +1,7 @@
 using System.IO;
+using System.Windows.Forms;
 using LastUtility.LastFmAPI;
+using LessSharp.Forms;
 using LessSharp.LD3;
 using Xunit;
 
@@ -63,6 +65,28 @@ namespace LessSharp.Tests
 			Assert.Equal(0, LastAPI.ErrorCode);
 			Assert.Equal(0, noTitle.Year);
 			Assert.True(noArtist.Saved && noTitle.Saved);
+		}
+
+		[Fact]
+		public void DroppedMusicFilesAreAddedWhateverTheCaseOfTheirExtensionButNotWhileAllAreFetched()
+		{
+			LessSharpForm form = Stage.Form();
+			string dir = Stage.TempDir();
+			string notes = Path.Combine(dir, "notes.txt");
+			File.WriteAllText(notes, "");
+			Stage.Call(form, "lvLD3Files_DragDrop", null, Drop(Stage.Mp3(Path.Combine(dir, "LOUD.MP3"), "The Beatles", "Something"), notes));
+			ListView files = Stage.Field<ListView>(form, "lvLD3Files");
+			Assert.Equal("LOUD.MP3", ((ListViewItem)Assert.Single(files.Items)).Text);
+
+			// "LD3 (alle)" goes through the list on its own thread while LD3Running is set.
+			form.GetType().GetField("LD3Running", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, true);
+			Stage.Call(form, "lvLD3Files_DragDrop", null, Drop(Stage.Mp3(Path.Combine(dir, "quiet.mp3"), "The Beatles", "Something")));
+			Assert.Single(files.Items);
+		}
+
+		static DragEventArgs Drop(params string[] files)
+		{
+			return new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
 		}
 	}
 }

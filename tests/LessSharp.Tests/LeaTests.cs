@@ -45,6 +45,20 @@ namespace LessSharp.Tests
 		}
 
 		[Fact]
+		public void TheSearchWindowHidesWhenTheUserClosesItButNotWhenTheProgramEnds()
+		{
+			SearchForm search = SearchForm.Create("Abbey ");
+			FormClosingEventArgs byUser = new FormClosingEventArgs(CloseReason.UserClosing, false);
+			Stage.Call(search, "SearchForm_FormClosing", search, byUser);
+			Assert.True(byUser.Cancel);
+			Assert.Same(search, SearchForm.Create("abbey"));
+
+			FormClosingEventArgs atExit = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+			Stage.Call(search, "SearchForm_FormClosing", search, atExit);
+			Assert.False(atExit.Cancel);
+		}
+
+		[Fact]
 		public void LinksQueueAlbumsAndTracksWithTheirStreamableFlags()
 		{
 			Stage.Form();
