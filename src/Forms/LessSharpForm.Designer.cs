@@ -64,7 +64,7 @@ namespace LessSharp.Forms
             this.btBrowse = new System.Windows.Forms.Button();
             this.txtDirectory = new System.Windows.Forms.TextBox();
             this.gbPatterns = new System.Windows.Forms.GroupBox();
-            this.tAddPattern = new System.Windows.Forms.Button();
+            this.btAddPattern = new System.Windows.Forms.Button();
             this.txtPattern = new System.Windows.Forms.TextBox();
             this.lvPatterns = new System.Windows.Forms.ListView();
             this.clhPattern = new System.Windows.Forms.ColumnHeader();
@@ -588,7 +588,7 @@ namespace LessSharp.Forms
             this.cbIncludeStartDirectory.TabIndex = 2;
             this.cbIncludeStartDirectory.Text = "Startordner in Ordnerstruktur einbeziehen";
             this.cbIncludeStartDirectory.UseVisualStyleBackColor = true;
-            this.cbIncludeStartDirectory.CheckedChanged += new System.EventHandler(this.cbStartBelow_CheckedChanged);
+            this.cbIncludeStartDirectory.CheckedChanged += new System.EventHandler(this.cbIncludeStartDirectory_CheckedChanged);
             // 
             // btBrowse
             // 
@@ -615,7 +615,7 @@ namespace LessSharp.Forms
             // 
             this.gbPatterns.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
-            this.gbPatterns.Controls.Add(this.tAddPattern);
+            this.gbPatterns.Controls.Add(this.btAddPattern);
             this.gbPatterns.Controls.Add(this.txtPattern);
             this.gbPatterns.Controls.Add(this.lvPatterns);
             this.gbPatterns.Location = new System.Drawing.Point(6, 42);
@@ -625,17 +625,17 @@ namespace LessSharp.Forms
             this.gbPatterns.TabStop = false;
             this.gbPatterns.Text = "Suchmuster";
             // 
-            // tAddPattern
+            // btAddPattern
             // 
-            this.tAddPattern.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.tAddPattern.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.tAddPattern.Location = new System.Drawing.Point(209, 316);
-            this.tAddPattern.Name = "tAddPattern";
-            this.tAddPattern.Size = new System.Drawing.Size(31, 23);
-            this.tAddPattern.TabIndex = 4;
-            this.tAddPattern.Text = "+";
-            this.tAddPattern.UseVisualStyleBackColor = true;
-            this.tAddPattern.Click += new System.EventHandler(this.tAddPattern_Click);
+            this.btAddPattern.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btAddPattern.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btAddPattern.Location = new System.Drawing.Point(209, 316);
+            this.btAddPattern.Name = "btAddPattern";
+            this.btAddPattern.Size = new System.Drawing.Size(31, 23);
+            this.btAddPattern.TabIndex = 4;
+            this.btAddPattern.Text = "+";
+            this.btAddPattern.UseVisualStyleBackColor = true;
+            this.btAddPattern.Click += new System.EventHandler(this.btAddPattern_Click);
             // 
             // txtPattern
             // 
@@ -1101,7 +1101,7 @@ namespace LessSharp.Forms
             this.linkDevBlog.TabIndex = 1;
             this.linkDevBlog.TabStop = true;
             this.linkDevBlog.Text = "http://dev.teldevio.example";
-            this.linkDevBlog.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.linkDevBlog.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkDevBlog_LinkClicked);
             // 
             // lblCopyright
             // 
@@ -1402,7 +1402,7 @@ namespace LessSharp.Forms
         private System.Windows.Forms.GroupBox gbPatterns;
         private System.Windows.Forms.ListView lvPatterns;
         private System.Windows.Forms.Label lblPicoCaption;
-        private System.Windows.Forms.Button tAddPattern;
+        private System.Windows.Forms.Button btAddPattern;
         private System.Windows.Forms.TextBox txtPattern;
         private System.Windows.Forms.Button btCommitChanges;
         private System.Windows.Forms.GroupBox gbFiles;

@@ -657,7 +657,7 @@ namespace LessSharp.Forms
 		/// <summary>
 		/// Das Verzeichnis ändert sich.
 		/// </summary>
-		void cbStartBelow_CheckedChanged(object sender, EventArgs e) {
+		void cbIncludeStartDirectory_CheckedChanged(object sender, EventArgs e) {
 			if(IncludeStartDirectoryReverting)
 				return;
 			// Überprüfen, ob bereits gesucht wurde
@@ -684,7 +684,7 @@ namespace LessSharp.Forms
 		/// <summary>
 		/// Fügt einem Pattern zur Suche hinzu.
 		/// </summary>
-		void tAddPattern_Click(object sender, EventArgs e) {
+		void btAddPattern_Click(object sender, EventArgs e) {
 			string p = txtPattern.Text.Trim().ToLower();
             if (p == "") {
                 return;
@@ -1162,7 +1162,7 @@ namespace LessSharp.Forms
 		/// <summary>
 		/// Öffnet den Standardbrowser und verweist auf die Website des Entwicklers.
 		/// </summary>
-        void linkLabel1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e) {
+        void linkDevBlog_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e) {
             try {
                 System.Diagnostics.Process p = new System.Diagnostics.Process();
                 p.StartInfo.FileName = ((LinkLabel)sender).Text; // dev.Blog-Link
