@@ -420,10 +420,10 @@ namespace LessSharp.Forms
                 int maxTrack = TrackCount;
 				foreach(DictionaryEntry entry in Albums) {
 					Album album = (Album)entry.Value;
-                    List<Track> errorTracks = new List<Track>();
+                    List<Track> doneTracks = new List<Track>();
 					foreach(Track t in album.Tracks) {
                         if(cbOnlyStreamable.Checked && !t.Streamable) {
-                            errorTracks.Add(t);
+                            doneTracks.Add(t);
                             track++;
 						} else {
 							string error = (string) Invoke(new AddTrackToPlaylist(AddTrackToPlaylistDelegate), plid, t.Artist, t.Title, (track++)*100/maxTrack);
@@ -433,18 +433,18 @@ namespace LessSharp.Forms
 								}
 							} else {
 	                            // keine Fehler aufgetreten bei der Übertragung von t (Artist - Title)
-								errorTracks.Add(t);
+								doneTracks.Add(t);
 							}
 						}
 						Thread.Sleep(100);
 					}
 					
-					if(errorTracks.Count == album.Tracks.Count) {
+					if(doneTracks.Count == album.Tracks.Count) {
 						fullAlbums.Add(entry.Key.ToString());
 						TrackCount -= album.Tracks.Count;
 					} else {
                         // mindestens ein Titel wurde nicht übertragen. Die erledigten Titel werden aus dem Album entfernt.
-						foreach(LessSharp.Lea.Track t in errorTracks) {
+						foreach(LessSharp.Lea.Track t in doneTracks) {
 							album.Tracks.Remove(t);
                             TrackCount--;
 						}
