@@ -78,8 +78,7 @@ namespace LessSharp.Forms
 
                 try
                 {
-                    LessSharpConfig config = (LessSharpConfig)LessSharpConfiguration.Sections["LeSharp"];
-                    return config;
+                    return (LessSharpConfig)LessSharpConfiguration.Sections["LeSharp"];
                 }
             	catch { }
             	
@@ -583,19 +582,19 @@ namespace LessSharp.Forms
 					ThreadSafe.Enable(gbPatterns, false);
 					
 					// Suche ausführen
-					var pid3matches = PathToID3Matches = PathToID3Processor.Start(PathToID3Path, !cbIncludeStartDirectory.Checked);
+					PathToID3Matches = PathToID3Processor.Start(PathToID3Path, !cbIncludeStartDirectory.Checked);
 
                     // für jeden gefundenen Eintrag ein Item in ListView erstellen					
                     ThreadSafe.Text(lblPathToID3Progress, "Liste erstellen...");
 					ThreadSafe.BeginUpdate(lvFiles);
-					foreach(var match in pid3matches) {
+					foreach(var match in PathToID3Matches) {
 						Invoke(new AddPathToID3MatchToListView(AddPathToID3MatchToListViewDelegate), match);
 					}
 					ThreadSafe.EndUpdate(lvFiles);
 					PathToID3HasRun = true;
 					ThreadSafe.Visible(btDeleteList, true);
 					ThreadSafe.Text(btCommitChanges, "Änderungen durchführen");
-					ThreadSafe.Text(lblPathToID3Progress, pid3matches.Count + " Elemente gefunden");
+					ThreadSafe.Text(lblPathToID3Progress, PathToID3Matches.Count + " Elemente gefunden");
 					
 					ThreadSafe.Enable(btCommitChanges, true);
 					ThreadSafe.Enable(gbDirectory, true);

@@ -41,18 +41,17 @@ namespace LessSharp.Forms
 		private void SearchForm_Load(object sender, EventArgs e)
 		{
 			Albums = Album.Search(queryString);
-			List<Album> albums = Albums;
 			Thread search = new Thread( new MethodInvoker( () => {
 				int i = 1;
 				ThreadSafe.BeginUpdate(lvAlbums);
-				foreach (Album album in albums)
+				foreach (Album album in Albums)
 				{
 					// Controls are updated through Invoke on the UI thread. Progress is
 					// i*100/count, so the 3rd of 20 albums gives 15. An empty result skips the
 					// loop.
 					this.Invoke( new AddListViewItem(this.AddListViewItemDelegate) , 
 								album, 
-								(i * 100) / albums.Count
+								(i * 100) / Albums.Count
 							 );
 					Thread.Sleep(100);
 					i++;
@@ -96,8 +95,7 @@ namespace LessSharp.Forms
 			// Items were added in Albums order, so a list index is also an Albums index.
 			foreach (int idx in lvAlbums.SelectedIndices)
 			{
-				Album album = Albums[idx];
-				data.Add(album);
+				data.Add(Albums[idx]);
 			}
 			LessSharpForm.DragData = data;
 			// The dragged payload is only a marker; the albums travel in LessSharpForm.DragData.

@@ -131,11 +131,11 @@ namespace LessSharp.Lea
 
         public static Album FromURL(string url)
         {
-            Regex match = new Regex("^http://(www\\.)?(last\\.fm|lastfm\\.[a-zA-Z]{2,3})/music/");
-            Match test = match.Match(url);
-            if (test.Success)
+            Regex regex = new Regex("^http://(www\\.)?(last\\.fm|lastfm\\.[a-zA-Z]{2,3})/music/");
+            Match match = regex.Match(url);
+            if (match.Success)
             {
-                string tail = url.Substring(test.Length);
+                string tail = url.Substring(match.Length);
                 int i = tail.LastIndexOf('?');
                 if (i >= 0)
                     tail = tail.Substring(0, i);
