@@ -278,7 +278,7 @@ namespace LessSharp.Forms
 				})).Start();
 			} else
 
-			/********** FRÖM URL AUF ListView GEZOGEN =) **********/
+			/********** FROM URL AUF ListView GEZOGEN =) **********/
 			if (dragThis.StartsWith("http://")) {
 				Album album = Album.FromURL(dragThis);
 				if (album != null) {
@@ -291,8 +291,8 @@ namespace LessSharp.Forms
 		}
 		
 		/// <summary>
-		/// Methode, um aufgrund von Verschiedenern but wichtiger Gründe Alben zur View hinzuzufügen.
-		/// Abfangen des Thread-english mit Invoke.
+		/// Methode, um Alben aus verschiedenen Threads zur View hinzuzufügen.
+		/// Der Threadwechsel wird mit Invoke abgefangen.
 		/// </summary>
 		void AddAlbumToListViewDelegate(Album a) {
 			if(a == null) return;
