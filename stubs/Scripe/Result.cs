@@ -2,7 +2,7 @@
 using System.Text.RegularExpressions;
 using Scripe.Tokenize;
 
-// Result is not in Scripe.Tokenize: src/PathToID3/PathToTest.cs names it Tokenize.Result under
+// Result is not in Scripe.Tokenize: src/PathToID3/PathToID3Match.cs names it Tokenize.Result under
 // "using Scripe;", which C# resolves only through a top-level namespace Tokenize.
 namespace Tokenize
 {
